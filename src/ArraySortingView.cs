@@ -75,7 +75,7 @@ namespace ArraySortingView
             SortingComplete?.Invoke(this, EventArgs.Empty);
         }
 
-        // One bar a element, as long as its value; the bars share the height between the caption
+        // One bar an element, as long as its value; the bars share the height between the caption
         // and the button, which keeps its place while hidden.
         protected override void OnPaint(PaintEventArgs e)
         {
