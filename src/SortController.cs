@@ -19,12 +19,12 @@ namespace SortingThreadsMVC
         /// The arguments are positional: the first goes to opposite, then Batcher, quick and
         /// selection, the same order SortModel passes them.
         /// </summary>
-        public void SetArrayToSort(int[] a1, int[] a2, int[] a3, int[] a4)
+        public void SetArrayToSort(int[] oppositeArray, int[] BatcherArray, int[] quickArray, int[] selectionArray)
         {
-            oppositeSorter.ArrayToSort = a1;
-            BatcherSorter.ArrayToSort = a2;
-            quickSorter.ArrayToSort = a3;
-            selectionSorter.ArrayToSort = a4;
+            oppositeSorter.ArrayToSort = oppositeArray;
+            BatcherSorter.ArrayToSort = BatcherArray;
+            quickSorter.ArrayToSort = quickArray;
+            selectionSorter.ArrayToSort = selectionArray;
         }
         /// <summary>
         /// The sorters start in this fixed order, and each works on the array last given to it by
